@@ -177,7 +177,7 @@ public class achievements : MonoBehaviour {
         if (PlayerPrefs.GetInt("Achievement10") == 1)
         {
 
-            Social.ReportProgress(GPGSIds.achievement_rush_biker, 100.0f, achievement10Success);
+            Social.ReportProgress(GPGSIds.achievement_biker_wings, 100.0f, achievement10Success);
         }
 
     }

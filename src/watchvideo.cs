@@ -31,6 +31,11 @@ public class watchvideo : MonoBehaviour
         Heyzap.HZInterstitialAd.Fetch();
     }
 
+    void OnDestroy()
+    {
+        admob.Admob.Instance().rewardedVideoEventHandler -= AdManager_rewardedVideoEventHandler;
+    }
+
     // Update is called once per frame
     void Update()
     {
