@@ -16,7 +16,14 @@ public static class Host
         string line;
         while (!Application.hasQuit && (line = Console.ReadLine()) != null)
         {
-            Run(line);
+            try
+            {
+                Run(line);
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine("cannot run: " + e.Message);
+            }
         }
     }
 
@@ -151,7 +158,9 @@ public static class Host
             Type type = field != null ? field.FieldType : property != null && property.CanWrite ? property.PropertyType : null;
             if (type != null)
             {
-                object value = type == typeof(string[]) ? values : Convert.ChangeType(values[0], type, CultureInfo.InvariantCulture);
+                object value = type == typeof(string[]) ? values
+                    : type == typeof(Vector3) ? new Vector3(float.Parse(values[0], CultureInfo.InvariantCulture), float.Parse(values[1], CultureInfo.InvariantCulture), float.Parse(values[2], CultureInfo.InvariantCulture))
+                    : Convert.ChangeType(values[0], type, CultureInfo.InvariantCulture);
                 if (field != null)
                 {
                     field.SetValue(component, value);
