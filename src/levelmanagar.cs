@@ -80,6 +80,8 @@ public class levelmanagar : MonoBehaviour
     }
     public void Resume()
     {
+        // A pause's pending loadingfalse would stop the resumed game again.
+        CancelInvoke("loadingfalse");
         loadingpannal.SetActive(true);
         // Runs at 0.1 speed under the loading panel. Invoke uses scaled time, so 0.07 seconds
         // takes about 0.7 real seconds before loadingfalse2 restores full speed.
@@ -100,13 +102,13 @@ public class levelmanagar : MonoBehaviour
     }
     public void Pause()
     {
-        loadingpannal.SetActive(true);
         // timeScale 0 stops physics and all scaled timers.
         Time.timeScale = 0;
         AudioListener.volume = 0;
         pausepannal.SetActive(true);
         if (PlayerPrefs.GetInt("ADSUNLOCK") == 0)
         {
+            loadingpannal.SetActive(true);
             if (Advertisement.IsReady())
             {
                 Advertisement.Show();
@@ -119,7 +121,7 @@ public class levelmanagar : MonoBehaviour
             {
             }
             // Raised from 0 because Invoke does not advance at timeScale 0. At 0.1, the 0.12
-            // second delay takes about 1.2 real seconds.
+            // second delay takes about 1.2 real seconds, and loadingfalse sets it back to 0.
             Time.timeScale = 0.1f;
             Invoke("loadingfalse", 0.12f);
             admob.Admob.Instance().removeBanner("TopLeft");
@@ -129,6 +131,7 @@ public class levelmanagar : MonoBehaviour
     }
     void loadingfalse()
     {
+        Time.timeScale = 0;
         loadingpannal.SetActive(false);
     }
     public void Restart()

@@ -51,6 +51,9 @@ public class CarRaceTests : SceneTest
         Assert.False(Active("Cars.PausePanal"));
         Assert.Equal(1, Time.timeScale);
         Assert.Equal(1, AudioListener.volume);
+        Run("click Cars Pause", "wait 0.5", "click Cars Resume", "wait 1");
+        Assert.Equal(1, Time.timeScale);
+        Assert.Equal(1, AudioListener.volume);
     }
 
     [Fact]
@@ -65,11 +68,11 @@ public class CarRaceTests : SceneTest
         Run("wait 0.3");
         Assert.Equal(2, Engine.loadedScene);
         CarRace(1, 8);
-        Run("click Cars Restart", "wait 2.1");
+        Run("click Cars Pause", "click Cars Restart", "wait 2.1");
         Assert.Equal(8, MenuManager.CheckStage);
         Assert.Equal(2, Engine.loadedScene);
         CarRace(1, 8);
-        Run("click Cars MainMenu", "wait 1.1");
+        Run("click Cars Pause", "wait 0.5", "click Cars MainMenu", "wait 1.1");
         Assert.Equal(1, Engine.loadedScene);
     }
 

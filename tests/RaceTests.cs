@@ -20,11 +20,14 @@ public class RaceTests : SceneTest
         Assert.True(Banner("BottomLeft"));
         Run("wait 1.3");
         Assert.False(Active("Race.loadingpannal"));
+        Assert.Equal(0, Time.timeScale);
         Run("click Race Resume", "wait 1");
         Assert.False(Active("Race.pausepannal") || Active("Race.loadingpannal") || Banner("BottomLeft"));
         Assert.True(Banner("TopLeft"));
         Assert.Equal(1, Time.timeScale);
         Assert.Equal(1, AudioListener.volume);
+        Run("click Race Pause", "wait 0.3", "click Race Resume", "wait 2");
+        Assert.Equal(1, Time.timeScale);
         Run("click Race OpenUrl market://details", "click Race Next");
         Assert.Equal(1, Printed("open URL market://details"));
         Assert.Equal(3, LevelSelection.levelnum);
@@ -165,7 +168,9 @@ public class RaceTests : SceneTest
         Run("add LevelSelection Levels", "add AudioSource Levels", "wait 0.04", "click Levels levelselection 1");
         Run("add BikeSelectionScript Bikes", "add AudioSource Bikes", "show Bikes.Bikes[0]", "wait 0.04", "click Bikes Play");
         Race();
-        Run("add LevelFail Fail", "wait 0.04", "click Race Pause", "enter Bike Fail", "click Race Restart");
+        Run("add LevelFail Fail", "wait 0.04", "click Race Pause");
+        Assert.False(Active("Race.loadingpannal"));
+        Run("enter Bike Fail", "click Race Restart");
         Assert.DoesNotContain(" shown", Output);
         Assert.Equal(3, Engine.loadedScene);
     }

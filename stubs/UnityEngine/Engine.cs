@@ -18,7 +18,8 @@ namespace UnityEngine
         static readonly List<Timer> timers = new List<Timer>();
 
         /// <summary>
-        /// A pending Invoke (method) or a coroutine waiting to resume (routine), due at a scaled time.
+        /// A pending Invoke (method) or a coroutine waiting to resume (routine, with its method when
+        /// started by name), due at a scaled time.
         /// </summary>
         class Timer
         {
@@ -38,9 +39,17 @@ namespace UnityEngine
             timers.Add(new Timer { owner = owner, method = method, due = Time.time + delay });
         }
 
-        internal static void StartCoroutine(MonoBehaviour owner, IEnumerator routine)
+        internal static void StartCoroutine(MonoBehaviour owner, IEnumerator routine, string method = null)
         {
-            Resume(new Timer { owner = owner, routine = routine });
+            Resume(new Timer { owner = owner, routine = routine, method = method });
+        }
+
+        /// <summary>
+        /// Drops the owner's pending Invokes of the method, or its coroutines started by that name.
+        /// </summary>
+        internal static void Stop(MonoBehaviour owner, string method, bool routine)
+        {
+            timers.RemoveAll(t => t.owner == owner && t.method == method && (t.routine != null) == routine);
         }
 
         static void Resume(Timer timer)

@@ -138,9 +138,19 @@ namespace UnityEngine
             Engine.StartCoroutine(this, routine);
         }
 
+        public void CancelInvoke(string methodName)
+        {
+            Engine.Stop(this, methodName, false);
+        }
+
         public void StartCoroutine(string methodName)
         {
-            StartCoroutine((IEnumerator)GetType().GetMethod(methodName, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).Invoke(this, null));
+            Engine.StartCoroutine(this, (IEnumerator)GetType().GetMethod(methodName, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).Invoke(this, null), methodName);
+        }
+
+        public void StopCoroutine(string methodName)
+        {
+            Engine.Stop(this, methodName, true);
         }
 
         public static void print(object message)

@@ -242,7 +242,7 @@ namespace UnityStandardAssets.Utility
             GamePanal.SetActive(false);
             PausePanal.SetActive(true);
             CheckPause = 1;
-            StartCoroutine(DoSlow());
+            StartCoroutine("DoSlow");
 
         }
         /// <summary>
@@ -272,10 +272,12 @@ namespace UnityStandardAssets.Utility
         }
 
         /// <summary>
-        /// Resume puts the time scale and volume back but leaves CheckPause at 1.
+        /// Resume stops a pending DoSlow and puts the time scale and volume back but leaves
+        /// CheckPause at 1.
         /// </summary>
         public void Resume()
         {
+            StopCoroutine("DoSlow");
             GamePanal.SetActive(true);
             PausePanal.SetActive(false);
             Time.timeScale = 1f;
@@ -289,6 +291,7 @@ namespace UnityStandardAssets.Utility
         /// </summary>
         public void Restart()
         {
+            StopCoroutine("DoSlow");
             loadingpanal.SetActive(true);
             Admob.Instance().initAdmob("YOUR_ADMOB_BANNER_UNIT_ID", "YOUR_ADMOB_INTERSTITIAL_UNIT_ID");
             Admob.Instance().loadInterstitial();
@@ -335,6 +338,7 @@ namespace UnityStandardAssets.Utility
         /// </summary>
         public void MainMenu()
         {
+            StopCoroutine("DoSlow");
             loadingpanal.SetActive(true);
             Time.timeScale = 1f;
             Admob.Instance().initAdmob("YOUR_ADMOB_BANNER_UNIT_ID", "YOUR_ADMOB_INTERSTITIAL_UNIT_ID");
