@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class Helicopteractivater : MonoBehaviour {
     public GameObject helicopter;
-    bool helicpter;
+    bool flying;
 	// Use this for initialization
 	void Start () {
         
@@ -12,7 +12,7 @@ public class Helicopteractivater : MonoBehaviour {
 	void Update () {
         // Once triggered, it moves along its local -Z at 8 units per second; the flag is never
         // cleared.
-        if (helicpter) {
+        if (flying) {
             helicopter.transform.Translate(0, 0, -8f * Time.deltaTime);
         }
 	}
@@ -24,7 +24,7 @@ public class Helicopteractivater : MonoBehaviour {
     {
         if (other.tag == "Player"){
         helicopter.SetActive(true);
-            helicpter = true;
+            flying = true;
             helicopter.GetComponent<AudioSource>().enabled = true;
 
         }

@@ -8,7 +8,7 @@ using UnityEngine;
 /// </summary>
 public class flyupheli : MonoBehaviour {
     public GameObject StillHeli;
-    private bool helicpter;
+    private bool flying;
 	// Use this for initialization
 	void Start () {
 		
@@ -16,7 +16,7 @@ public class flyupheli : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-        if (helicpter == true && StillHeli != null)
+        if (flying == true && StillHeli != null)
         {
             // Scaling by Time.deltaTime keeps the climb speed independent of frame rate.
             StillHeli.transform.Translate(0, 4 * Time.deltaTime, 0);
@@ -26,7 +26,7 @@ public class flyupheli : MonoBehaviour {
     {
         if (other.tag == "Player")
         {
-            helicpter = true;
+            flying = true;
             Invoke("Dstroy", 4);
         }
     }
