@@ -14,9 +14,9 @@ public class COmpleteAds : MonoBehaviour {
 		// levelnum is 1-based, and each Coins entry must parse as an integer or Convert throws.
 		coins.text = Coins [LevelSelection.levelnum - 1];
 
-		int zack = System.Convert.ToInt32(Coins [LevelSelection.levelnum - 1]);
+		int levelCoins = System.Convert.ToInt32(Coins [LevelSelection.levelnum - 1]);
 
-		PlayerPrefs.SetInt ("TotalCoins", PlayerPrefs.GetInt ("TotalCoins") + zack);
+		PlayerPrefs.SetInt ("TotalCoins", PlayerPrefs.GetInt ("TotalCoins") + levelCoins);
 		
 		Time.timeScale=0;
 
